@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+
+namespace ClipExtractorAdvanced.Properties
+{
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings)(SettingsBase.Synchronized(new Settings())));
+
+        public Settings()
+        {
+        }
+
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+    }
+}
