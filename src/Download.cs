@@ -11,7 +11,7 @@ using ClipExtractorAdvanced;
 using ClipExtractorAdvanced.Properties;
 using ErrorHandler;
 using MovieFinder;
-using ClipExtractor.Shared;
+using Utilities = ClipExtractor.Shared.Utilities;
 
 namespace ClipExtractorAdvanced
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
-using Client.Updates;
 using ClipExtractor.Business.Controls;
 using ClipExtractor.Business.Design.Tools;
 using ClipExtractor.Business.FormBase;

@@ -8,7 +8,6 @@ using ClipExtractor.Business.Multimedia;
 using ClipExtractor.Shared.Utilities;
 using Microsoft.Win32;
 using System.Diagnostics;
-using ClipExtractor.Business.Updates;
 using System.Configuration;
 using ClipExtractor.Business.Tools;
 
@@ -228,7 +227,7 @@ namespace ClipExtractorAdvanced
         }
 
         void enableLabel_Click(object sender, EventArgs e) {
-            LinksMaster.OpenLink(LinksMaster.LinkTypes.UPGRADE);
+            LinksMaster.OpenLink(LinksMaster.LinkTypes.Upgrade);
             
         }
 
