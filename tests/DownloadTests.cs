@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ClipExtractor.Business.Controls;
 using ClipExtractor.Business.Multimedia;
@@ -104,7 +105,7 @@ namespace ClipExtractorAdvanced.Tests
             ShowDownload("http://www.unknown.example/watch/1", FormatId.FLV, null);
             UI.WaitForMessage("this site is not supported");
             Assert.That(UI.Screen(), Is.InstanceOf<Start>());
-            Assert.That(UI.Opened()[UI.Opened().Length - 1], Is.EqualTo("http://www.clipextractor.example/suggest"));
+            Assert.That(UI.Opened().Last(), Is.EqualTo("http://www.clipextractor.example/suggest"));
         }
 
         [Test]
@@ -113,7 +114,7 @@ namespace ClipExtractorAdvanced.Tests
             UI.Answer = DialogResult.Yes;
             ShowDownload("http://www.premiumclips.example/watch/1", FormatId.FLV, null);
             UI.WaitForMessage("to save videos from Premium Clips?");
-            Assert.That(UI.Opened()[UI.Opened().Length - 1], Is.EqualTo("http://www.clipextractor.example/upgrade"));
+            Assert.That(UI.Opened().Last(), Is.EqualTo("http://www.clipextractor.example/upgrade"));
         }
 
         [Test]

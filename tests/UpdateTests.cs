@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Threading;
 using NUnit.Framework;
 using Update.Framework;
@@ -34,7 +35,7 @@ namespace ClipExtractorAdvanced.Tests
             UI.Answer = System.Windows.Forms.DialogResult.Yes;
             CheckOnTimerThread("ClipExtractorAdvanced");
             Assert.That(UI.Messages, Has.Some.Contains("Version 1.1.0 is available"));
-            Assert.That(UI.Opened()[UI.Opened().Length - 1], Is.EqualTo("http://www.clipextractor.example/download/ClipExtractorAdvanced-1.1.0.exe"));
+            Assert.That(UI.Opened().Last(), Is.EqualTo("http://www.clipextractor.example/download/ClipExtractorAdvanced-1.1.0.exe"));
         }
 
         [Test]
