@@ -32,6 +32,7 @@ namespace ClipExtractorAdvanced
 
             DrawBackground(g);
             DrawTitle(g);
+            g.Dispose();
         }
         public CommonForm()
         {
@@ -139,6 +140,7 @@ namespace ClipExtractorAdvanced
             About about = new About();
             // Modal, so the panel stays blocked until the About dialog closes.
             about.ShowDialog();
+            about.Dispose();
         }
         private void advancedButtonHome_Click(object sender, EventArgs e)
         {

@@ -25,10 +25,12 @@ namespace ClipExtractorAdvanced
             // Fetches the address synchronously on the UI thread and shows the raw HTML in a modal
             // 800×600 window. A failed request throws out of this handler.
             HttpWebRequest httpWebRequest = (HttpWebRequest) WebRequest.Create(textBox1.Text);
-            Stream httpStream = httpWebRequest.GetResponse().GetResponseStream();
-            StreamReader sReader = new StreamReader(httpStream);
-            tB.Text = sReader.ReadToEnd();
+            using (WebResponse response = httpWebRequest.GetResponse())
+            using (Stream httpStream = response.GetResponseStream())
+            using (StreamReader sReader = new StreamReader(httpStream))
+                tB.Text = sReader.ReadToEnd();
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }
