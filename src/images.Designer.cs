@@ -36,7 +36,10 @@ namespace ClipExtractorAdvanced
         /// </summary>
         private static Bitmap GetBitmap(string name)
         {
-            return new Bitmap((Image)ResourceManager.GetObject(name, resourceCulture));
+            using (var image = (Image)ResourceManager.GetObject(name, resourceCulture))
+            {
+                return new Bitmap(image);
+            }
         }
 
         internal static Bitmap title
