@@ -97,8 +97,7 @@ namespace ClipExtractorAdvanced
             var singleProgressTime = elapsedTime.Ticks / e.ProgressPercentage;
             var remainingProgressTime = singleProgressTime * (100 - (e.ProgressPercentage));
             var t = new TimeSpan(remainingProgressTime);
-            var ret = ((int)t.TotalMinutes) + ":" + GetSeconds(t.Seconds) + " minutes";
-            return ret;
+            return ((int)t.TotalMinutes) + ":" + GetSeconds(t.Seconds) + " minutes";
             
         }
         /// <summary>
@@ -155,7 +154,7 @@ namespace ClipExtractorAdvanced
             {
                 advancedProgressBar.Progress = progress;
                 labelPercentsValue.Text = progress + "%";
-                labelRemainingValue.Text = ("Converting...");
+                labelRemainingValue.Text = "Converting...";
             }
         }
 
@@ -254,10 +253,9 @@ namespace ClipExtractorAdvanced
         /// <param name="e"></param>
         void DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            AsyncCompletedEventArgs result = e;
             // A cancelled download does nothing here, because the cancel handler has already
             // switched to Start.
-            if (!result.Cancelled && result.Error == null)
+            if (!e.Cancelled && e.Error == null)
             {
                 // Same extension means no conversion, so it jumps straight to 100% and completion.
                 if (format.Extension == extension)//No need for conversion
@@ -278,9 +276,9 @@ namespace ClipExtractorAdvanced
                     converter.Convert();
                 }
             }
-            else if (result.Error != null && !result.Cancelled)
+            else if (e.Error != null && !e.Cancelled)
             {
-                ErrorManager.Current.HandleError(result.Error.StackTrace, result.Error.Message + " This may happen if your computer is protected by a firewall. Please make sure to put the application in the trusted programs list.", false);
+                ErrorManager.Current.HandleError(e.Error.StackTrace, e.Error.Message + " This may happen if your computer is protected by a firewall. Please make sure to put the application in the trusted programs list.", false);
             }
         }
 
@@ -309,7 +307,7 @@ namespace ClipExtractorAdvanced
         private void ConversionProgressChanged(int progress, string fileName, Converter11 converter)
         {
             // Maps converter 0-100 into 85-100: 40 gives 85 + 6 = 91.
-            SetConversionProgress((int) ((double)85 + (progress * 0.15)), 0);
+            SetConversionProgress((int)(85 + progress * 0.15), 0);
         }
                 
 
