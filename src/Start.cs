@@ -95,8 +95,6 @@ namespace ClipExtractorAdvanced
 
         void SetDownloadDefaults()
         {
-            int intIndex = 0;
-
             if (dSettings != null)
             {
                 // The format must be restored first, because checking its radio button refills the
@@ -130,8 +128,7 @@ namespace ClipExtractorAdvanced
         void ButtonBrowseClickHandler(object sender, EventArgs e)
         {
             FolderBrowserDialog fbDialog = new FolderBrowserDialog();
-            Format format = GetSelectedFormat();
-                        fbDialog.SelectedPath = textBoxFolder.Text;
+            fbDialog.SelectedPath = textBoxFolder.Text;
 
            
 

@@ -24,8 +24,7 @@ namespace  ClipExtractorAdvanced
                 dSet.ReadXml(FileManager.GetFileInLocalDataFolder(ConfigurationManager.AppSettings["appTypeCode"] + dSet.DataSetName + ".xml"), XmlReadMode.DiffGram);
                 // Column positions 0, 1 and 2 must stay in the order GetStructure adds them, since
                 // the values are read by index and cast directly; only the first row is used.
-                DefaultSettings dSettings = new DefaultSettings((int)dSet.Tables[0].Rows[0][0], (int)dSet.Tables[0].Rows[0][1], (string)dSet.Tables[0].Rows[0][2]);
-                return dSettings;
+                return new DefaultSettings((int)dSet.Tables[0].Rows[0][0], (int)dSet.Tables[0].Rows[0][1], (string)dSet.Tables[0].Rows[0][2]);
             }
             return null;
         }        
