@@ -97,9 +97,9 @@ namespace ClipExtractorAdvanced
 
             // btnHome
             btnHome.BackColor = Color.FromArgb(0, 0, 0, 0);
-            btnHome.ImageActive = images._13;
-            btnHome.ImageMouseOn = images._12;
-            btnHome.ImageNormal = images._11;
+            btnHome.ImageActive = images.homeActive;
+            btnHome.ImageMouseOn = images.homeMouseOn;
+            btnHome.ImageNormal = images.homeNormal;
             // With Height 500 this gives y=464, one pixel below the other two buttons at y=463.
             btnHome.Location = new Point(78, this.Height - toolTipHeight + 1);
             btnHome.Name = "advancedButtonHome";
@@ -109,9 +109,9 @@ namespace ClipExtractorAdvanced
 
             // btnI
             btnI.BackColor = Color.FromArgb(0, 0, 0, 0);
-            btnI.ImageActive = images._23;
-            btnI.ImageMouseOn = images._22;
-            btnI.ImageNormal = images._21;
+            btnI.ImageActive = images.aboutActive;
+            btnI.ImageMouseOn = images.aboutMouseOn;
+            btnI.ImageNormal = images.aboutNormal;
             btnI.Location = new Point(144, this.Height - toolTipHeight);
             btnI.Name = "advancedButtonI";
             btnI.Size = new Size(12, 27);
@@ -120,9 +120,9 @@ namespace ClipExtractorAdvanced
 
             // btnRepair
             btnRepair.BackColor = Color.FromArgb(0, 0, 0, 0);
-            btnRepair.ImageActive = images._33;
-            btnRepair.ImageMouseOn = images._32;
-            btnRepair.ImageNormal = images._31;
+            btnRepair.ImageActive = images.helpActive;
+            btnRepair.ImageMouseOn = images.helpMouseOn;
+            btnRepair.ImageNormal = images.helpNormal;
             btnRepair.Location = new Point(203, this.Height - toolTipHeight);
             btnRepair.Name = "advancedButtonRepair";
             btnRepair.Size = new Size(25, 25);

@@ -62,49 +62,49 @@ namespace ClipExtractorAdvanced
             get { return GetBitmap("bottomBackground"); }
         }
 
-        internal static Bitmap _11
+        internal static Bitmap homeNormal
         {
-            get { return GetBitmap("_11"); }
+            get { return GetBitmap("homeNormal"); }
         }
 
-        internal static Bitmap _12
+        internal static Bitmap homeMouseOn
         {
-            get { return GetBitmap("_12"); }
+            get { return GetBitmap("homeMouseOn"); }
         }
 
-        internal static Bitmap _13
+        internal static Bitmap homeActive
         {
-            get { return GetBitmap("_13"); }
+            get { return GetBitmap("homeActive"); }
         }
 
-        internal static Bitmap _21
+        internal static Bitmap aboutNormal
         {
-            get { return GetBitmap("_21"); }
+            get { return GetBitmap("aboutNormal"); }
         }
 
-        internal static Bitmap _22
+        internal static Bitmap aboutMouseOn
         {
-            get { return GetBitmap("_22"); }
+            get { return GetBitmap("aboutMouseOn"); }
         }
 
-        internal static Bitmap _23
+        internal static Bitmap aboutActive
         {
-            get { return GetBitmap("_23"); }
+            get { return GetBitmap("aboutActive"); }
         }
 
-        internal static Bitmap _31
+        internal static Bitmap helpNormal
         {
-            get { return GetBitmap("_31"); }
+            get { return GetBitmap("helpNormal"); }
         }
 
-        internal static Bitmap _32
+        internal static Bitmap helpMouseOn
         {
-            get { return GetBitmap("_32"); }
+            get { return GetBitmap("helpMouseOn"); }
         }
 
-        internal static Bitmap _33
+        internal static Bitmap helpActive
         {
-            get { return GetBitmap("_33"); }
+            get { return GetBitmap("helpActive"); }
         }
 
         internal static Bitmap blue
